@@ -1,0 +1,6 @@
+namespace com.albevex.df.artifact
+{
+	public class ArtifactDef
+	{
+	}
+}

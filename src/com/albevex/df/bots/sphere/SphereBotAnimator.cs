@@ -1,0 +1,6 @@
+namespace com.albevex.df.bots.sphere
+{
+	public class SphereBotAnimator : AbstractBotAnimator
+	{
+	}
+}

@@ -1,0 +1,6 @@
+namespace com.albevex.df.world
+{
+	public class HeroEntity : AbstractEntity
+	{
+	}
+}
