@@ -27,6 +27,9 @@ namespace com.albevex.df.ai.algs
 			queue.Enqueue(start, 0);
 			while(queue.TryDequeue(out var from, out var fromCost))
 			{
+				// A location queued again at a lower cost has been expanded already.
+				if(fromCost > routeCosts[from])
+					continue;
 				foreach(var link in from.links)
 				{
 					var cost = fromCost + link.Value + extraCostAdviser.getExtraCost(from, link.Key, link.Value);
