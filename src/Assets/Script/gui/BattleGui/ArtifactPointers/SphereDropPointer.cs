@@ -39,12 +39,12 @@ namespace Assets.Script.gui.BattleGui.ArtifactPointers
 
         private void InitTeamId()
         {
-            Animator.SetInteger("TeamId", RenderColor.GetTeamColorId(Artifact.player as Hero));
+            Animator.SetInteger("TeamId", RenderColor.GetTeamColorId(Artifact.player));
         }
 
         public override Vector2 CalculateTargetPosition()
         {
-            Hero h = Artifact.player as Hero;
+            Hero h = Artifact.player;
             // With no hero carrying the sphere, the pointer hides itself.
             if (h == null)
             {

@@ -36,7 +36,7 @@ namespace com.albevex.df.bots.sphere.rules
 			}
 
 			var hero = bot.hero;
-			var groundLocation = (GroundLocation)hero.groundLocation;
+			var groundLocation = hero.groundLocation;
 			
 			var enemyLocations = new List<GroundLocation>();
 			var humanCount = CompatibilityUtils.size(anAnimator.humans);
@@ -46,7 +46,7 @@ namespace com.albevex.df.bots.sphere.rules
 				var oponentHero = CompatibilityUtils.get(anAnimator.humans, j);
 				if(oponentHero.getTeamId() != hero.getTeamId())
 				{
-					CompatibilityUtils.add(enemyLocations, (GroundLocation)oponentHero.groundLocation);
+					CompatibilityUtils.add(enemyLocations, oponentHero.groundLocation);
 				}
 			}
 			
