@@ -43,9 +43,9 @@ namespace Assets.Script.gui.BattleGui.ArtifactPointers
             if (ClientGame.GetPlayerHero() == null) IsVisible = false;
             if (IsVisible)
             {
-                var v = ClientGame.GetPlayerHero().getCenter().toVector2();
+                var heroCenter = ClientGame.GetPlayerHero().getCenter().toVector2();
                 var targetPosition = CalculateTargetPosition();
-                var angle = GraphicsHelper.GetAngle(v, targetPosition);
+                var angle = GraphicsHelper.GetAngle(heroCenter, targetPosition);
                 GraphicsHelper.Rotate2D(Pointer, angle);
                 // May switch the pointer off again when the target is on screen.
                 SetPointerPosition(Pointer, targetPosition.x, targetPosition.y);

@@ -43,10 +43,10 @@ namespace com.albevex.df.bots.sphere.rules
 			// Only heroes on other teams count as threats that raise path costs.
 			for(var j = 0;j < humanCount;j++)
 			{
-				var oponentHero = CompatibilityUtils.get(anAnimator.humans, j);
-				if(oponentHero.getTeamId() != hero.getTeamId())
+				var opponentHero = CompatibilityUtils.get(anAnimator.humans, j);
+				if(opponentHero.getTeamId() != hero.getTeamId())
 				{
-					CompatibilityUtils.add(enemyLocations, oponentHero.groundLocation);
+					CompatibilityUtils.add(enemyLocations, opponentHero.groundLocation);
 				}
 			}
 			
