@@ -1,4 +1,4 @@
-// The engine's part, for the start and the tests: makes the objects, sets what a prefab sets, sends messages.
+// Plays the engine's part for the example and the tests: makes the objects, sets what a prefab sets, sends messages.
 using System.Collections.Generic;
 using Assets.Script;
 using Assets.Script.gui.BattleGui.ArtifactPointers;

@@ -1,4 +1,4 @@
-// The start: runs each job once, on input of its own, and prints what it gives.
+// Runs each script once, on input of its own, and prints what it gives.
 using System;
 using Assets.Script.Core.Main.GadgetControl;
 using Assets.Script.gui.BattleGui.ArtifactPointers;
